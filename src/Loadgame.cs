@@ -1,0 +1,16 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class Loadgame : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	/// <summary>
+	/// The lowercase name means Unity never calls this each frame; it runs only when invoked.
+	/// </summary>
+	public void update () {
+		SceneManager.LoadScene ("chomper1");
+	}
+}

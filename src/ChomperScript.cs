@@ -14,7 +14,7 @@ public class ChomperScript : MonoBehaviour {
 	void Start () {
 		Chomper = GetComponent<Animator> ();
 		StartCoroutine (CpuChomp());
-		AudioSource audio = GetComponent<AudioSource> ();
+		audio = GetComponent<AudioSource> ();
 
 	}
 	public void ChompForward(){

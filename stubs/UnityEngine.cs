@@ -155,7 +155,7 @@ namespace UnityEngine {
 		}
 
 		static List<Component> Live () {
-			return objects.ToList ().SelectMany (o => o.components.ToList ()).ToList ();
+			return objects.SelectMany (o => o.components).ToList ();
 		}
 
 		internal static object Call (Component c, string name, object value = null) {

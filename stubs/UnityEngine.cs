@@ -126,7 +126,7 @@ namespace UnityEngine {
 				if (t.routine != null) Step (t.owner, t.routine);
 				else if (Call (t.owner, t.method) is IEnumerator routine) Step (t.owner, routine);
 			}
-			foreach (Object o in destroys.ToList ()) Remove (o);
+			foreach (Object o in destroys) Remove (o);
 			destroys.Clear ();
 			if (load == null) return;
 			foreach (GameObject o in objects.ToList ()) if (!o.kept) Remove (o);

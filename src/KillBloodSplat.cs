@@ -9,7 +9,7 @@ public class KillBloodSplat : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		
+		StartCoroutine (wait ());
 
 		}
 		IEnumerator wait(){
@@ -18,6 +18,5 @@ public class KillBloodSplat : MonoBehaviour {
 			Destroy (this.gameObject);
 		}
 		void Update () {
-			Invoke("wait",.1f);
 		}
 }

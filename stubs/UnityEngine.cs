@@ -124,7 +124,7 @@ namespace UnityEngine {
 				timers.Remove (t);
 				if (t.owner.destroyed) continue;
 				if (t.routine != null) Step (t.owner, t.routine);
-				else if (Call (t.owner, t.method) is IEnumerator routine) Step (t.owner, routine);
+				else Call (t.owner, t.method);
 			}
 			foreach (Object o in destroys) Remove (o);
 			destroys.Clear ();

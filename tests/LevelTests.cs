@@ -79,7 +79,7 @@ public class LevelTests : EngineTest {
 		Add<KillBloodSplat> ("splat");
 		Run (1 / 60f);
 		Assert.NotNull (GameObject.Find ("splat"));
-		Run (0.3f);
+		Run (0.1f);
 		Assert.Null (GameObject.Find ("splat"));
 	}
 

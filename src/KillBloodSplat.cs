@@ -17,6 +17,4 @@ public class KillBloodSplat : MonoBehaviour {
 			yield return new WaitForSeconds (.1f);
 			Destroy (this.gameObject);
 		}
-		void Update () {
-		}
 }

@@ -158,11 +158,11 @@ namespace UnityEngine {
 			return objects.SelectMany (o => o.components).ToList ();
 		}
 
-		internal static object Call (Component c, string name, object value = null) {
+		internal static void Call (Component c, string name, object value = null) {
 			MethodInfo method = c.GetType ().GetMethod (name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (method == null || c.destroyed || !c.gameObject.activeSelf) return null;
+			if (method == null || c.destroyed || !c.gameObject.activeSelf) return;
 			object[] args = method.GetParameters ().Length == 0 ? null : new[] { value };
-			return method.Invoke (c, BindingFlags.DoNotWrapExceptions, null, args, null);
+			method.Invoke (c, BindingFlags.DoNotWrapExceptions, null, args, null);
 		}
 
 		internal static void Step (MonoBehaviour owner, IEnumerator routine) {

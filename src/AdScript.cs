@@ -65,9 +65,7 @@ public class AdScript : MonoBehaviour {
 			string adUnitIdInsterstitial = "ca-app-pub-0000000000000000/0000000000"; //REAL AD
 
 
-					string adUnitIdInsterstitial2 = adUnitIdInsterstitial;
-
-					interstitial = new InterstitialAd (adUnitIdInsterstitial2);
+					interstitial = new InterstitialAd (adUnitIdInsterstitial);
 
 					AdRequest Request = new AdRequest.Builder ().Build ();
 

@@ -37,9 +37,9 @@ public class PlayerSelect : MonoBehaviour {
 	/// <summary>
 	/// Driven by a slider, which must send whole numbers: a value like 2.5 matches no case.
 	/// </summary>
-	public void SliderBack(float backslide)
+	public void SliderBack(float playerslide)
 	{
-		PlayerSelector = backslide;
+		PlayerSelector = playerslide;
 	}
 		
 	// Update is called once per frame
